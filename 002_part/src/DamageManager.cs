@@ -1,0 +1,31 @@
+using System;
+using UnityScript.Lang;
+using UnityEngine;
+
+[Serializable]
+public class DamageManager : MonoBehaviour
+{
+	public AudioClip[] hitsound;
+
+	public GameObject body;
+
+	public int DamageMult = 1;
+
+	public virtual void Start()
+	{
+	}
+
+	/// <summary>
+	/// Damage and velocity are ignored; a hit only plays one random clip here.
+	/// </summary>
+	public virtual void ApplyDamage(float damage, Vector3 velosity)
+	{
+		// With no clips assigned, nothing plays, so an empty array is never indexed.
+		if (((Array)hitsound).Length > 0)
+			AudioSource.PlayClipAtPoint(hitsound[UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length((Array)hitsound))], transform.position);
+	}
+
+	public virtual void Main()
+	{
+	}
+}

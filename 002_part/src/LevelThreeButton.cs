@@ -1,0 +1,57 @@
+using UnityEngine;
+
+[System.Serializable]
+
+public class LevelThreeButton : MonoBehaviour
+{
+    public GameObject[] shine;
+    public GameObject locks;
+	// Use this for initialization
+	void Start ()
+    {
+        shine = GameObject.FindGameObjectsWithTag("shinebaloon");
+    }
+	
+	// Update is called once per frame
+	void Update ()
+    {
+        // Level 3 unlocks when key "5" equals 1, and its progress value is 20.
+        if (PlayerPrefs.GetInt("5") == 1)
+        {
+            PlayerPrefs.SetInt("progress", 20);
+            //if the user has pressed the screen
+            if (Input.touchCount > 0)
+            {
+                Touch touch = Input.touches[0];
+                if (touch.phase == TouchPhase.Began && guiTexture.HitTest(touch.position))
+                {
+                    GameObject PanelGo = GameObject.FindGameObjectWithTag("go");
+                    PanelGo.guiTexture.enabled = true;
+
+                    for (int i = 0; i < shine.Length; i++)
+                    {
+                        if (shine[i].guiTexture.color == Color.white)
+                            shine[i].guiTexture.color = Color.grey;
+                    }
+                    press();
+
+                }
+
+            }
+        }
+        else
+        {
+            // When the level is locked, the lock is shown and taps are ignored.
+            locks.active = true;
+        }
+    }
+    public void press()
+    {
+        animation.Play();
+        guiTexture.color = Color.white;
+        GameObject Go = GameObject.Find("Go");
+        LevelLoader newname = (LevelLoader)Go.GetComponent(typeof(LevelLoader));
+        newname.levelname = "level 3";
+    }
+
+}

@@ -1,0 +1,15 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+
+/// <summary>
+/// Sets how much of a moving platform's velocity carries over into a jump.
+/// </summary>
+[Serializable]
+public enum MovementTransferOnJump
+{
+	None,
+	InitTransfer,
+	PermaTransfer,
+	PermaLocked
+}

@@ -1,0 +1,24 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class timer : MonoBehaviour
+{
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+		GameObject gameObject = GameObject.Find("M24_Gun");
+		Gun gun = (Gun)gameObject.GetComponent(typeof(Gun));
+		// The label shows the gun's remaining time with "sec" after it, for example "45sec".
+		guiText.text = RuntimeServices.op_Addition(gun.time, "sec");
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,25 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class zoom : MonoBehaviour
+{
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+		GameObject gameObject = GameObject.Find("Scope");
+		Scopejs scopejs = (Scopejs)gameObject.GetComponent(typeof(Scopejs));
+		guiText.text = RuntimeServices.op_Addition(string.Empty, scopejs.scope);
+		// The scope count is saved every frame, so totalzoom can read it in another scene.
+		PlayerPrefs.SetInt("zoom", scopejs.scope);
+	}
+
+	public virtual void Main()
+	{
+	}
+}
