@@ -3,7 +3,7 @@ using System.Collections;
 
 [System.Serializable]
 
-public class gojs : MonoBehaviour
+public class LevelLoader : MonoBehaviour
 {
     public string levelname;
     public GameObject loadingscreen;
