@@ -52,10 +52,9 @@ public class randoms : MonoBehaviour
 	public GameObject baloon40;
 
 	/// <summary>
-	/// Starts at 1, not 0. Each 5-second tick adds one for every balloon that is destroyed at that
-	/// moment. With 3 gone, it grows by 3 on every tick, not just once.
+	/// How many of the 40 balloons are destroyed, counted afresh at each 5-second tick.
 	/// </summary>
-	public int shooted = 1;
+	public int shooted = 0;
 	/// <summary>
 	/// Stays 0 until the first tick. The switch has no case 0, so no balloon is highlighted during
 	/// the first 5 seconds.
@@ -80,6 +79,7 @@ public class randoms : MonoBehaviour
         mytimer -= Time.deltaTime;
         if (mytimer <= 0f)
         {
+            shooted = 0;
             // Unity's == treats a destroyed GameObject as null. A shot balloon takes the else
             // branch and is counted instead of touched.
             if (baloon1 != null) 
@@ -467,7 +467,6 @@ public class randoms : MonoBehaviour
     }
     void OnGUI()
     {
-        // The label text is fixed, so the value of shooted is not drawn here.
-        GUI.Box(new Rect(0, 40, 100, 30), "Shooted=" );
+        GUI.Box(new Rect(0, 40, 100, 30), "Shooted=" + shooted);
     }
 }

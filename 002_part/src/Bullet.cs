@@ -133,6 +133,7 @@ public class Bullet : MonoBehaviour
 							if (frogshoot == 0)
 							{
 								animalscript.frog++;
+								frogshoot = 1;
 							}
 						}
 						if (y.collider.name == "cat")

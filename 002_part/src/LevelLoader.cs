@@ -68,10 +68,10 @@ public class LevelLoader : MonoBehaviour
             Debug.Log(async.progress*100);
             
             // Progress runs from 0 to 1, so this gives a value from 0 to 10, e.g. 0.9 gives 9.
-            // Dividing by 3 as integers gives a bar scale from 0 to 3.
+            // Dividing by 3 as integers gives a bar scale from 0 to 3; the text shows the percent.
             loadprogress = (int)(async.progress*10);
             bar.transform.localScale = new Vector3(loadprogress/3, bar.transform.localScale.y, bar.transform.localScale.z);
-            percentage.guiText.text = "Loading " + loadprogress + " %";
+            percentage.guiText.text = "Loading " + loadprogress * 10 + " %";
             
             yield return null;
         }

@@ -8,9 +8,9 @@ public class temp : MonoBehaviour
 {
 	public virtual void Start()
 	{
-		// The key is the loaded scene index followed by 10, for example scene 3 gives "310", set
-		// to 1.
-		PlayerPrefs.SetInt(RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, Application.loadedLevel), 10), 1);
+		// The key is the next scene's index, for example "4" in scene 3 (level 1), which unlocks
+		// level 2 in the level select.
+		PlayerPrefs.SetInt(RuntimeServices.op_Addition(string.Empty, Application.loadedLevel + 1), 1);
 	}
 
 	public virtual void Update()
