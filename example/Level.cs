@@ -131,12 +131,18 @@ public class Level
         Make("loading", null, typeof(screen)).GetComponent<screen>().helpok = level.helpok;
     }
 
-    // Runs the loading bar through and presses OK on the help, as a player does.
-    public void Play()
+    // Runs frames until the loading bar is through and the help is up.
+    public void RunLoadingBar()
     {
         for (int i = 0; i < 300 && !helpok.active; i++)
             Host.Frame(0.02f);
         Host.Frame(0.02f);
+    }
+
+    // Runs the loading bar through and presses OK on the help, as a player does.
+    public void Play()
+    {
+        RunLoadingBar();
         helpok.GetComponent<helpok>().click();
         Host.Frame(0.02f);
     }

@@ -16,9 +16,7 @@ static class Program
         Host.Frame(0.02f);
         Show(level, "first frame");
 
-        for (int i = 0; i < 300 && !level.helpok.active; i++)
-            Host.Frame(0.02f);
-        Host.Frame(0.02f);
+        level.RunLoadingBar();
         Show(level, "loading bar done");
 
         level.helpok.GetComponent<helpok>().click();
