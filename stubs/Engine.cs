@@ -27,12 +27,6 @@ namespace UnityEngine
 
         public static implicit operator bool(Object o) { return o != null; }
 
-        public static Object Instantiate(Object original)
-        {
-            Transform source = ((GameObject)original).transform;
-            return Instantiate(original, source.position, source.rotation);
-        }
-
         // Copies a GameObject with its components and their field values; the copy is a new,
         // active object in the scene whose scripts start on the next frame.
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
