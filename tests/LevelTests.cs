@@ -12,11 +12,6 @@ public class LevelTests : SceneTest
         return label.guiText != null ? label.guiText.text : label.GetComponent<Text>().text;
     }
 
-    static GameObject Plain(Level level)
-    {
-        return Array.Find(level.balloons, b => b && b != level.Glowing());
-    }
-
     [Fact]
     public void LoadingBarGrowsThenShowsTheHelp()
     {
@@ -64,7 +59,7 @@ public class LevelTests : SceneTest
     public void ShotsSpendAmmoAndCountTheGlowingBalloon()
     {
         Level level = Play();
-        GameObject glowing = level.Glowing(), plain = Plain(level);
+        GameObject glowing = level.Glowing(), plain = Array.Find(level.balloons, b => b != glowing);
         string colour = glowing.name;
         level.ShootAt(glowing);
         level.ShootAt(plain);
