@@ -154,6 +154,11 @@ namespace UnityEngine
             float phase = t % (2 * length);
             return length - Math.Abs(phase - length);
         }
+
+        public static int Max(int a, int b)
+        {
+            return Math.Max(a, b);
+        }
     }
 
     public static class Random

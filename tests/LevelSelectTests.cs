@@ -14,10 +14,11 @@ public class LevelSelectTests : SceneTest
     GameObject go, screen;
 
     // The level select: ten highlighted level buttons with their locks, Go and its loading screen.
+    // The buttons are made last to first, since Unity's update order is not the level order.
     void Build()
     {
         screen = Level.Make("levels", null);
-        for (int i = 0; i < 10; i++)
+        for (int i = 9; i >= 0; i--)
         {
             levels[i] = Level.Button("level" + (i + 1), screen, 0.1f + 0.2f * (i % 5), i < 5 ? 0.7f : 0.4f, typeof(Animation), buttons[i]);
             levels[i].tag = "shinebaloon";

@@ -118,6 +118,7 @@ public class LevelTests : SceneTest
         Frames(2);
         Assert.True(level.gameover.active);
         Assert.False(level.canvas.active || level.ui.active);
+        Assert.DoesNotContain(Host.log, line => line.Contains("Exception"));
     }
 
     [Fact]

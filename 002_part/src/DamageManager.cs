@@ -21,8 +21,8 @@ public class DamageManager : MonoBehaviour
 	public virtual void ApplyDamage(float damage, Vector3 velosity)
 	{
 		// With no clips assigned, nothing plays, so an empty array is never indexed.
-		if (((Array)hitsound).Length > 0)
-			AudioSource.PlayClipAtPoint(hitsound[UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length((Array)hitsound))], transform.position);
+		if (((System.Array)hitsound).Length > 0)
+			AudioSource.PlayClipAtPoint(hitsound[UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length((System.Array)hitsound))], transform.position);
 	}
 
 	public virtual void Main()

@@ -25,8 +25,8 @@ public class LevelButton5 : UnityEngine.MonoBehaviour
         // A missing key reads as 0, which keeps the button locked.
         if (UnityEngine.PlayerPrefs.GetInt("7") == 1)
         {
-            // This runs every frame while unlocked, so "progress" keeps being rewritten as 40.
-            UnityEngine.PlayerPrefs.SetInt("progress", 40);
+            // This runs every frame while unlocked and raises "progress" to at least 40.
+            UnityEngine.PlayerPrefs.SetInt("progress", UnityEngine.Mathf.Max(UnityEngine.PlayerPrefs.GetInt("progress"), 40));
             if (UnityEngine.Input.touchCount > 0)
             {
                 UnityEngine.Touch touch = UnityEngine.Input.touches[0];

@@ -25,8 +25,8 @@ public class LevelButton6 : UnityEngine.MonoBehaviour
         // A missing key reads as 0, which keeps the button locked.
         if (UnityEngine.PlayerPrefs.GetInt("8") == 1)
         {
-            // This runs every frame while unlocked, so "progress" keeps being rewritten as 50.
-            UnityEngine.PlayerPrefs.SetInt("progress", 50);
+            // This runs every frame while unlocked and raises "progress" to at least 50.
+            UnityEngine.PlayerPrefs.SetInt("progress", UnityEngine.Mathf.Max(UnityEngine.PlayerPrefs.GetInt("progress"), 50));
             if (UnityEngine.Input.touchCount > 0)
             {
                 UnityEngine.Touch touch = UnityEngine.Input.touches[0];

@@ -24,8 +24,8 @@ public class LevelButton7 : UnityEngine.MonoBehaviour
         // A missing key reads as 0, which keeps the button locked.
         if (UnityEngine.PlayerPrefs.GetInt("9") == 1)
         {
-            // This runs every frame while unlocked, so "progress" keeps being rewritten as 60.
-            UnityEngine.PlayerPrefs.SetInt("progress", 60);
+            // This runs every frame while unlocked and raises "progress" to at least 60.
+            UnityEngine.PlayerPrefs.SetInt("progress", UnityEngine.Mathf.Max(UnityEngine.PlayerPrefs.GetInt("progress"), 60));
             if (UnityEngine.Input.touchCount > 0)
             {
                 UnityEngine.Touch touch = UnityEngine.Input.touches[0];

@@ -24,8 +24,8 @@ public class LevelButton8 : UnityEngine.MonoBehaviour
         // A missing key reads as 0, which keeps the button locked.
         if (UnityEngine.PlayerPrefs.GetInt("10") == 1)
         {
-            // This runs every frame while unlocked, so "progress" keeps being rewritten as 70.
-            UnityEngine.PlayerPrefs.SetInt("progress", 70);
+            // This runs every frame while unlocked and raises "progress" to at least 70.
+            UnityEngine.PlayerPrefs.SetInt("progress", UnityEngine.Mathf.Max(UnityEngine.PlayerPrefs.GetInt("progress"), 70));
             if (UnityEngine.Input.touchCount > 0)
             {
                 UnityEngine.Touch touch = UnityEngine.Input.touches[0];

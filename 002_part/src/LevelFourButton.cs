@@ -18,7 +18,7 @@ public class LevelFourButton : MonoBehaviour
         // Level 4 unlocks when key "6" equals 1, and its progress value is 30.
         if (PlayerPrefs.GetInt("6") == 1)
         {
-            PlayerPrefs.SetInt("progress", 30);
+            PlayerPrefs.SetInt("progress", Mathf.Max(PlayerPrefs.GetInt("progress"), 30));
             //if the user has pressed the screen
             if (Input.touchCount > 0)
             {

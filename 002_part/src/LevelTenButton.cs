@@ -15,11 +15,11 @@ public class LevelTenButton : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
     {
-        // Level 10 unlocks when key "12" equals 1. While it is unlocked, progress is set to 100 on
+        // Level 10 unlocks when key "12" equals 1. While it is unlocked, progress is raised to 100 on
         // every frame.
         if (PlayerPrefs.GetInt("12") == 1)
         {
-            PlayerPrefs.SetInt("progress", 100);
+            PlayerPrefs.SetInt("progress", Mathf.Max(PlayerPrefs.GetInt("progress"), 100));
             //if the user has pressed the screen
             if (Input.touchCount > 0)
             {

@@ -18,7 +18,7 @@ public class LevelThreeButton : MonoBehaviour
         // Level 3 unlocks when key "5" equals 1, and its progress value is 20.
         if (PlayerPrefs.GetInt("5") == 1)
         {
-            PlayerPrefs.SetInt("progress", 20);
+            PlayerPrefs.SetInt("progress", Mathf.Max(PlayerPrefs.GetInt("progress"), 20));
             //if the user has pressed the screen
             if (Input.touchCount > 0)
             {

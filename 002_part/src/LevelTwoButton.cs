@@ -15,11 +15,11 @@ public class LevelTwoButton : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
     {
-        // Level 2 unlocks when key "4" equals 1, and its progress value is 10. Each button writes
-        // progress on every frame, so the last one to run wins.
+        // Level 2 unlocks when key "4" equals 1, and its progress value is 10. Each button raises
+        // progress on every frame, so the highest unlocked level's value stays, whatever runs last.
         if (PlayerPrefs.GetInt("4") == 1)
         {
-            PlayerPrefs.SetInt("progress", 10);
+            PlayerPrefs.SetInt("progress", Mathf.Max(PlayerPrefs.GetInt("progress"), 10));
             //if the user has pressed the screen
             if (Input.touchCount > 0)
             {

@@ -22,13 +22,15 @@ public class canvasoperator : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
     {
-        // The objects are searched for again every frame, and Find returns null once an object is
-        // inactive. Only the gameover object is checked for null before use.
+        // Find returns null once an object is inactive, so the Canvas and ui found while they were
+        // showing are kept; the gameover object is checked for null before use.
         gameover = GameObject.Find("gameover");
         goscript = GameObject.Find("M24_Gun");
         script = (Gun)goscript.GetComponent(typeof(Gun));
-        canvasui = GameObject.Find("Canvas");
-        gameui = GameObject.Find("ui");
+        if (canvasui == null)
+            canvasui = GameObject.Find("Canvas");
+        if (gameui == null)
+            gameui = GameObject.Find("ui");
         shots = script.shot;
         time = script.time;
         recshot = script.requiredshoot;

@@ -24,7 +24,7 @@ public class ranker : MonoBehaviour
             GameObject bal3 = GameObject.Find("bal3");
             GameObject timers = GameObject.Find("M24_Gun");
             // The balloon rank depends on the time read from the gun: 50 or more shows three
-            // balloons, more than 20 shows two, less than 20 shows one.
+            // balloons, 20 or more shows two, less than 20 shows one.
             float totaltime = timers.GetComponent<Gun>().mytime;
 
             if (totaltime >= 50f)
@@ -34,7 +34,7 @@ public class ranker : MonoBehaviour
                 bal1.active = true;
 
             }
-            else if (totaltime > 20f && totaltime < 50f)
+            else if (totaltime >= 20f && totaltime < 50f)
             {
                 bal1.active = true;
                 // With fewer balloons showing, the remaining ones are moved right to keep the row
