@@ -1,5 +1,4 @@
 using System;
-using UnityScript.Lang;
 using UnityEngine;
 
 [Serializable]
@@ -21,8 +20,8 @@ public class DamageManager : MonoBehaviour
 	public virtual void ApplyDamage(float damage, Vector3 velosity)
 	{
 		// With no clips assigned, nothing plays, so an empty array is never indexed.
-		if (((System.Array)hitsound).Length > 0)
-			AudioSource.PlayClipAtPoint(hitsound[UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length((System.Array)hitsound))], transform.position);
+		if (hitsound.Length > 0)
+			AudioSource.PlayClipAtPoint(hitsound[UnityEngine.Random.Range(0, hitsound.Length)], transform.position);
 	}
 
 	public virtual void Main()

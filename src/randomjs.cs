@@ -1,7 +1,5 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class randomjs : MonoBehaviour
@@ -24,7 +22,7 @@ public class randomjs : MonoBehaviour
 
 	private Shader shader2;
 
-	private object length;
+	private int length;
 
 	public randomjs()
     {
@@ -49,7 +47,7 @@ public class randomjs : MonoBehaviour
 		{
 			used = 1;
 			// A random balloon is chosen to glow; the maximum is excluded, so ch is a valid index.
-			ch = UnityEngine.Random.Range(0, RuntimeServices.UnboxInt32(length));
+			ch = UnityEngine.Random.Range(0, length);
 		}
 		if ((UnityEngine.Object)baloons[ch] != (UnityEngine.Object)null)
 		{

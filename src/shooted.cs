@@ -1,8 +1,6 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityScript.Lang;
 
 [Serializable]
 public class shooted : MonoBehaviour
@@ -22,7 +20,7 @@ public class shooted : MonoBehaviour
 		Gun gun = (Gun)gameObject.GetComponent(typeof(Gun));
 		shots = gun.shot;
 		// Adding an empty string turns the shot count into the label text.
-		instruction.text = RuntimeServices.op_Addition(gun.shot, string.Empty);
+		instruction.text = gun.shot + "";
 	}
 
 	public virtual void Main()

@@ -1,7 +1,5 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class temp : MonoBehaviour
@@ -10,7 +8,7 @@ public class temp : MonoBehaviour
 	{
 		// The key is the next scene's index, for example "4" in scene 3 (level 1), which unlocks
 		// level 2 in the level select.
-		PlayerPrefs.SetInt(RuntimeServices.op_Addition(string.Empty, Application.loadedLevel + 1), 1);
+		PlayerPrefs.SetInt("" + (Application.loadedLevel + 1), 1);
 	}
 
 	public virtual void Update()

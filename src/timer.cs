@@ -1,7 +1,5 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class timer : MonoBehaviour
@@ -15,7 +13,7 @@ public class timer : MonoBehaviour
 		GameObject gameObject = GameObject.Find("M24_Gun");
 		Gun gun = (Gun)gameObject.GetComponent(typeof(Gun));
 		// The label shows the gun's remaining time with "sec" after it, for example "45sec".
-		guiText.text = RuntimeServices.op_Addition(gun.time, "sec");
+		guiText.text = gun.time + "sec";
 	}
 
 	public virtual void Main()

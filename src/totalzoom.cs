@@ -1,7 +1,5 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class totalzoom : MonoBehaviour
@@ -9,7 +7,7 @@ public class totalzoom : MonoBehaviour
 	public virtual void Start()
 	{
 		// The label is set only once at start, so later changes to zoom are not shown.
-		guiText.text = RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetInt("zoom"));
+		guiText.text = "" + PlayerPrefs.GetInt("zoom");
 	}
 
 	public virtual void Update()

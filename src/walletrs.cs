@@ -1,7 +1,5 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class walletrs : MonoBehaviour
@@ -13,7 +11,7 @@ public class walletrs : MonoBehaviour
 	public virtual void Update()
 	{
 		// Shows the saved coin amount, for example "50rs", and reads it again every frame.
-		guiText.text = RuntimeServices.op_Addition((int)PlayerPrefs.GetInt("amount"), "rs");
+		guiText.text = PlayerPrefs.GetInt("amount") + "rs";
 	}
 
 	public virtual void Main()

@@ -1,7 +1,5 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class zoom : MonoBehaviour
@@ -14,7 +12,7 @@ public class zoom : MonoBehaviour
 	{
 		GameObject gameObject = GameObject.Find("Scope");
 		Scopejs scopejs = (Scopejs)gameObject.GetComponent(typeof(Scopejs));
-		guiText.text = RuntimeServices.op_Addition(string.Empty, scopejs.scope);
+		guiText.text = "" + scopejs.scope;
 		// The scope count is saved every frame, so totalzoom can read it in another scene.
 		PlayerPrefs.SetInt("zoom", scopejs.scope);
 	}
