@@ -85,7 +85,7 @@ public class Bullet : MonoBehaviour
 		{
 			this.RayShoot();
 		}
-		if ((bool)this.rigidbody)
+		if (this.rigidbody)
 		{
 			transform.forward = Vector3.Normalize(rigidbody.velocity);
 		}
@@ -98,22 +98,19 @@ public class Bullet : MonoBehaviour
 
 	public virtual void RayShoot()
 	{
-		bool gx;
-		gx = true;
 		GameObject a;
 		a = GameObject.Find("M24_Gun");
 		RaycastHit[] hit;
-		hit = null;
 		// The ray reaches 100 units along the bullet's forward axis. RaycastAll returns every
 		// collider crossed, in no guaranteed order.
-		hit = Physics.RaycastAll(transform.position, transform.forward, (float)100);
+		hit = Physics.RaycastAll(transform.position, transform.forward, 100f);
 		{
 			int i;
 			for (i = 0; i < hit.Length; i++)
 			{
 				RaycastHit y;
 				y = hit[i];
-				if ((bool)y.collider)
+				if (y.collider)
 				{
 					Debug.Log(y.collider.tag);
 					// Colliders tagged Player or Bullet are passed over, so the shooter and other
@@ -272,7 +269,7 @@ public class Bullet : MonoBehaviour
 				}
 				// Set on the first hit returned. Update only casts again while this is false.
 				hited = true;
-				if (hited == gx)
+				if (hited)
 				{
 					this.shooted = false;
 				}

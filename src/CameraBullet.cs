@@ -10,20 +10,20 @@ public class CameraBullet : MonoBehaviour
 
 	public virtual void SetUp(GameObject victim, Transform bullet, Vector3 hitpoint)
 	{
-		if ((bool)victim)
+		if (victim)
 		{
 			this.Bullet = bullet;
 			this.Target = victim;
 			// Integer Range excludes its maximum, so the offset is -25 to 24 on x and z and 2 to 4
 			// upward.
-			this.transform.position = victim.transform.position + new Vector3((float)UnityEngine.Random.Range(-25, 25), (float)UnityEngine.Random.Range(2, 5), (float)UnityEngine.Random.Range(-25, 25));
+			this.transform.position = victim.transform.position + new Vector3(UnityEngine.Random.Range(-25, 25), UnityEngine.Random.Range(2, 5), UnityEngine.Random.Range(-25, 25));
 			this.transform.LookAt(Target.transform.position);
 		}
 	}
 
 	public virtual void View(GameObject victim, Transform bullet, Vector3 hitpoint)
 	{
-		if ((bool)victim)
+		if (victim)
 		{
 			Target = victim;
 			this.transform.LookAt(Target.transform.position);
@@ -33,7 +33,7 @@ public class CameraBullet : MonoBehaviour
 	public virtual void Update()
 	{
 		// Re-aims every frame. With no target the camera keeps its last orientation.
-		if ((bool)Target)
+		if (Target)
 		{
 			this.transform.LookAt(Target.transform.position);
 		}

@@ -23,11 +23,10 @@ public class GunScopeTrigger : MonoBehaviour
 	/// </summary>
 	public virtual void shoot()
 	{
-        bool flag = true;
-        ((Gun)(object)Guns.gameObject.GetComponent(typeof(Gun))).Shoot();
-        if (script.start == flag)
+        ((Gun)Guns.gameObject.GetComponent(typeof(Gun))).Shoot();
+        if (script.start)
         {
-            ((Gun)(object)Guns.gameObject.GetComponent(typeof(Gun))).Zoom();
+            ((Gun)Guns.gameObject.GetComponent(typeof(Gun))).Zoom();
             script.start = false;
             script.scope = script.scope - 1;
             script.used = script.used - 1;

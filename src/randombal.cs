@@ -74,19 +74,19 @@ public class randombal : MonoBehaviour
 		// Each launch second is drawn from 1 up to mytime minus 10; with mytime 60 that is 1 to
 		// 49, after the integer cast. Two draws can match, and if mytime is 11 or less the range
 		// collapses.
-		time1 = (int)UnityEngine.Random.Range(1f, (float)(gunscript.mytime - 10));
-		time2 = (int)UnityEngine.Random.Range(1f, (float)(gunscript.mytime - 10));
-		time3 = (int)UnityEngine.Random.Range(1f, (float)(gunscript.mytime - 10));
-		time4 = (int)UnityEngine.Random.Range(1f, (float)(gunscript.mytime - 10));
-		time5 = (int)UnityEngine.Random.Range(1f, (float)(gunscript.mytime - 10));
-		time6 = (int)UnityEngine.Random.Range(1f, (float)(gunscript.mytime - 10));
-		time7 = (int)UnityEngine.Random.Range(1f, (float)(gunscript.mytime - 10));
-		time8 = (int)UnityEngine.Random.Range(1f, (float)(gunscript.mytime - 10));
+		time1 = (int)UnityEngine.Random.Range(1f, gunscript.mytime - 10);
+		time2 = (int)UnityEngine.Random.Range(1f, gunscript.mytime - 10);
+		time3 = (int)UnityEngine.Random.Range(1f, gunscript.mytime - 10);
+		time4 = (int)UnityEngine.Random.Range(1f, gunscript.mytime - 10);
+		time5 = (int)UnityEngine.Random.Range(1f, gunscript.mytime - 10);
+		time6 = (int)UnityEngine.Random.Range(1f, gunscript.mytime - 10);
+		time7 = (int)UnityEngine.Random.Range(1f, gunscript.mytime - 10);
+		time8 = (int)UnityEngine.Random.Range(1f, gunscript.mytime - 10);
 	}
 
 	public virtual IEnumerator wait()
 	{
-		yield return (object)new WaitForSeconds(1f);
+		yield return new WaitForSeconds(1f);
 		used = 0;
 	}
 
@@ -97,39 +97,38 @@ public class randombal : MonoBehaviour
 		// The wait coroutine clears used after one second, whether or not a balloon was spawned;
 		// this keeps one matching second from spawning every frame.
 		StartCoroutine_Auto(wait());
-		int num = ch;
-		if (num == 1)
+		if (ch == 1)
 		{
 			// A missing bucket skips the launch without counting it, so total stays below eight
 			// for that slot.
-			if ((UnityEngine.Object)bucket1 != (UnityEngine.Object)null)
+			if (bucket1 != null)
 			{
-				UnityEngine.Object.Instantiate((UnityEngine.Object)blue, bucket1.transform.position, Quaternion.identity);
+				UnityEngine.Object.Instantiate(blue, bucket1.transform.position, Quaternion.identity);
 				used = 1;
 				total++;
 			}
 		}
-		else if (num == 2)
+		else if (ch == 2)
 		{
-			if ((UnityEngine.Object)bucket2 != (UnityEngine.Object)null)
+			if (bucket2 != null)
 			{
-				UnityEngine.Object.Instantiate((UnityEngine.Object)lightblue, bucket2.transform.position, Quaternion.identity);
+				UnityEngine.Object.Instantiate(lightblue, bucket2.transform.position, Quaternion.identity);
 				used = 1;
 				total++;
 			}
 		}
-		else if (num == 3)
+		else if (ch == 3)
 		{
-			if ((UnityEngine.Object)bucket3 != (UnityEngine.Object)null)
+			if (bucket3 != null)
 			{
-				UnityEngine.Object.Instantiate((UnityEngine.Object)red, bucket3.transform.position, Quaternion.identity);
+				UnityEngine.Object.Instantiate(red, bucket3.transform.position, Quaternion.identity);
 				used = 1;
 				total++;
 			}
 		}
-		else if (num == 4 && (UnityEngine.Object)bucket4 != (UnityEngine.Object)null)
+		else if (ch == 4 && bucket4 != null)
 		{
-			UnityEngine.Object.Instantiate((UnityEngine.Object)yellow, bucket4.transform.position, Quaternion.identity);
+			UnityEngine.Object.Instantiate(yellow, bucket4.transform.position, Quaternion.identity);
 			used = 1;
 			total++;
 		}

@@ -49,7 +49,7 @@ public class randomjs : MonoBehaviour
 			// A random balloon is chosen to glow; the maximum is excluded, so ch is a valid index.
 			ch = UnityEngine.Random.Range(0, length);
 		}
-		if ((UnityEngine.Object)baloons[ch] != (UnityEngine.Object)null)
+		if (baloons[ch] != null)
 		{
 			mytimer -= Time.deltaTime;
 			mytime = (int)mytimer;
@@ -70,7 +70,7 @@ public class randomjs : MonoBehaviour
 		if (gtime < 0 && used == 1)
 		{
 			used = 0;
-			if ((UnityEngine.Object)baloons[ch] != (UnityEngine.Object)null)
+			if (baloons[ch] != null)
 				baloons[ch].renderer.material.shader = Shader.Find("Mobile/Bumped Diffuse");
 			glowtime = 10f;
 		}

@@ -16,7 +16,7 @@ public class restart : MonoBehaviour
 			Touch touch = Input.touches[0];
 			// Only the first touch counts, and only on the frame it begins, so holding the button
 			// does not restart repeatedly.
-			if (touch.phase == TouchPhase.Began && this.guiTexture.HitTest((Vector3)touch.position))
+			if (touch.phase == TouchPhase.Began && this.guiTexture.HitTest(touch.position))
 				StartCoroutine_Auto(press());
 		}
 	}
@@ -31,7 +31,7 @@ public class restart : MonoBehaviour
 		Rect pixelInset2 = this.guiTexture.pixelInset;
 		pixelInset2.height = -8f;
 		this.guiTexture.pixelInset = pixelInset2;
-		yield return (object)new WaitForSeconds(0.2f);
+		yield return new WaitForSeconds(0.2f);
 		Rect pixelInset3 = this.guiTexture.pixelInset;
 		pixelInset3.width = 0f;
 		this.guiTexture.pixelInset = pixelInset3;

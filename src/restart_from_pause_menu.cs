@@ -19,7 +19,7 @@ public class restart_from_pause_menu : MonoBehaviour
             if (touch.phase == TouchPhase.Began && guiTexture.HitTest(touch.position))
             {
                 // Reloads the current scene by index, which resets every script in that scene.
-                Application.LoadLevel((Application.loadedLevel));
+                Application.LoadLevel(Application.loadedLevel);
             }
 
         }

@@ -25,7 +25,7 @@ public class resume : MonoBehaviour
 		if (Input.touchCount > 0)
 		{
 			Touch touch = Input.touches[0];
-			if (touch.phase == TouchPhase.Began && this.guiTexture.HitTest((Vector3)touch.position))
+			if (touch.phase == TouchPhase.Began && this.guiTexture.HitTest(touch.position))
 			{
 				// Setting timeScale back to 1 resumes the game clock, which pausing had stopped.
 				Time.timeScale = 1f;

@@ -46,7 +46,7 @@ public class screen : MonoBehaviour
 		{
 			loadbar.transform.localScale = new Vector3(i, loadbar.transform.localScale.y, loadbar.transform.localScale.z);
 			i += 0.003f;
-			yield return (object)null;
+			yield return null;
 		}
 		else
 		{
