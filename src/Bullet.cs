@@ -98,47 +98,47 @@ public class Bullet : MonoBehaviour
 
 	public virtual void RayShoot()
 	{
-		GameObject a;
-		a = GameObject.Find("M24_Gun");
-		RaycastHit[] hit;
+		GameObject gunobj;
+		gunobj = GameObject.Find("M24_Gun");
+		RaycastHit[] hits;
 		// The ray reaches 100 units along the bullet's forward axis. RaycastAll returns every
 		// collider crossed, in no guaranteed order.
-		hit = Physics.RaycastAll(transform.position, transform.forward, 100f);
+		hits = Physics.RaycastAll(transform.position, transform.forward, 100f);
 		{
 			int i;
-			for (i = 0; i < hit.Length; i++)
+			for (i = 0; i < hits.Length; i++)
 			{
-				RaycastHit y;
-				y = hit[i];
-				if (y.collider)
+				RaycastHit hit;
+				hit = hits[i];
+				if (hit.collider)
 				{
-					Debug.Log(y.collider.tag);
+					Debug.Log(hit.collider.tag);
 					// Colliders tagged Player or Bullet are passed over, so the shooter and other
 					// bullets are not struck.
-					if (y.collider.tag != "Player" && y.collider.tag != "Bullet")
+					if (hit.collider.tag != "Player" && hit.collider.tag != "Bullet")
 					{
-						if (y.collider.name == "frog")
+						if (hit.collider.name == "frog")
 						{
 							animalgui = GameObject.Find("animalcounter");
 							animalscript = (animalcounter)animalgui.GetComponent(typeof(animalcounter));
 							// Knocks the animal down with a push of 6000 along the bullet's local
 							// down axis and a small spin. Turning gravity on makes it fall.
-							y.rigidbody.AddForce(-transform.up * 6000);
-							y.rigidbody.AddTorque(Vector3.down * 10);
-							y.rigidbody.useGravity = true;
+							hit.rigidbody.AddForce(-transform.up * 6000);
+							hit.rigidbody.AddTorque(Vector3.down * 10);
+							hit.rigidbody.useGravity = true;
 							if (frogshoot == 0)
 							{
 								animalscript.frog++;
 								frogshoot = 1;
 							}
 						}
-						if (y.collider.name == "cat")
+						if (hit.collider.name == "cat")
 						{
 							animalgui = GameObject.Find("animalcounter");
 							animalscript = (animalcounter)animalgui.GetComponent(typeof(animalcounter));
-							y.rigidbody.AddForce(-transform.up * 6000);
-							y.rigidbody.AddTorque(Vector3.down * 10);
-							y.rigidbody.useGravity = true;
+							hit.rigidbody.AddForce(-transform.up * 6000);
+							hit.rigidbody.AddTorque(Vector3.down * 10);
+							hit.rigidbody.useGravity = true;
 							// The flag lets one bullet add at most one cat to the tally, even if
 							// the ray crosses several cat colliders.
 							if (catshoot == 0)
@@ -147,39 +147,39 @@ public class Bullet : MonoBehaviour
 								catshoot = 1;
 							}
 						}
-						if (y.collider.name == "wolf")
+						if (hit.collider.name == "wolf")
 						{
 							animalgui = GameObject.Find("animalcounter");
 							animalscript = (animalcounter)animalgui.GetComponent(typeof(animalcounter));
-							y.rigidbody.AddForce(-transform.up * 6000);
-							y.rigidbody.AddTorque(Vector3.down * 10);
-							y.rigidbody.useGravity = true;
+							hit.rigidbody.AddForce(-transform.up * 6000);
+							hit.rigidbody.AddTorque(Vector3.down * 10);
+							hit.rigidbody.useGravity = true;
 							if (wolfshoot == 0)
 							{
 								animalscript.wolf++;
 								wolfshoot = 1;
 							}
 						}
-						if (y.collider.name == "tiger")
+						if (hit.collider.name == "tiger")
 						{
 							animalgui = GameObject.Find("animalcounter");
 							animalscript = (animalcounter)animalgui.GetComponent(typeof(animalcounter));
-							y.rigidbody.AddForce(-transform.up * 6000);
-							y.rigidbody.AddTorque(Vector3.down * 10);
-							y.rigidbody.useGravity = true;
+							hit.rigidbody.AddForce(-transform.up * 6000);
+							hit.rigidbody.AddTorque(Vector3.down * 10);
+							hit.rigidbody.useGravity = true;
 							if (tigershoot == 0)
 							{
 								animalscript.tiger++;
 								tigershoot = 1;
 							}
 						}
-						if (y.collider.name == "bird")
+						if (hit.collider.name == "bird")
 						{
 							animalgui = GameObject.Find("animalcounter");
 							animalscript = (animalcounter)animalgui.GetComponent(typeof(animalcounter));
-							y.rigidbody.AddForce(-transform.up * 6000);
-							y.rigidbody.AddTorque(Vector3.down * 10);
-							y.rigidbody.useGravity = true;
+							hit.rigidbody.AddForce(-transform.up * 6000);
+							hit.rigidbody.AddTorque(Vector3.down * 10);
+							hit.rigidbody.useGravity = true;
 							if (birdshoot == 0)
 							{
 								animalscript.bird++;
@@ -187,13 +187,13 @@ public class Bullet : MonoBehaviour
 							}
 						}
 						// Wires are removed outright when hit.
-						if (y.collider.tag == "wire")
+						if (hit.collider.tag == "wire")
 						{
-							Destroy(y.collider.gameObject);
+							Destroy(hit.collider.gameObject);
 						}
 						// A flying balloon raises the saved "amount" counter by one and marks the
 						// rsaddman object's used flag.
-						if (y.collider.tag == "flybaloon")
+						if (hit.collider.tag == "flybaloon")
 						{
 							int amount;
 							amount = PlayerPrefs.GetInt("amount");
@@ -204,65 +204,65 @@ public class Bullet : MonoBehaviour
 							rsaddmansc rsadd;
 							rsadd = (rsaddmansc)addman.GetComponent(typeof(rsaddmansc));
 							rsadd.used = 1;
-							Destroy(y.collider.gameObject);
+							Destroy(hit.collider.gameObject);
 						}
 						// Each plain balloon hit adds one to the saved "highscore".
-						if (y.collider.tag == "baloon")
+						if (hit.collider.tag == "baloon")
 						{
 							int score;
 							score = PlayerPrefs.GetInt("highscore");
 							score++;
 							PlayerPrefs.SetInt("highscore", score);
-							GameObject tmp1;
+							GameObject burst;
 							// Spawns the prefab matching the balloon's name at its position. Red
 							// and yellow spawns are not reparented.
-							if (y.collider.gameObject.name == "blue")
+							if (hit.collider.gameObject.name == "blue")
 							{
-								tmp1 = (GameObject)Instantiate(blue, y.collider.gameObject.transform.position, Quaternion.identity);
-								tmp1.transform.parent = y.collider.transform.parent;
+								burst = (GameObject)Instantiate(blue, hit.collider.gameObject.transform.position, Quaternion.identity);
+								burst.transform.parent = hit.collider.transform.parent;
 							}
-							if (y.collider.gameObject.name == "green")
+							if (hit.collider.gameObject.name == "green")
 							{
-								tmp1 = (GameObject)Instantiate(green, y.collider.gameObject.transform.position, Quaternion.identity);
-								tmp1.transform.parent = y.collider.transform.parent;
+								burst = (GameObject)Instantiate(green, hit.collider.gameObject.transform.position, Quaternion.identity);
+								burst.transform.parent = hit.collider.transform.parent;
 							}
-							if (y.collider.gameObject.name == "lightblue")
+							if (hit.collider.gameObject.name == "lightblue")
 							{
-								tmp1 = (GameObject)Instantiate(lightblue, y.collider.gameObject.transform.position, Quaternion.identity);
-								tmp1.transform.parent = y.collider.transform.parent;
+								burst = (GameObject)Instantiate(lightblue, hit.collider.gameObject.transform.position, Quaternion.identity);
+								burst.transform.parent = hit.collider.transform.parent;
 							}
-							if (y.collider.gameObject.name == "orange")
+							if (hit.collider.gameObject.name == "orange")
 							{
-								tmp1 = (GameObject)Instantiate(orange, y.collider.gameObject.transform.position, Quaternion.identity);
-								tmp1.transform.parent = y.collider.transform.parent;
+								burst = (GameObject)Instantiate(orange, hit.collider.gameObject.transform.position, Quaternion.identity);
+								burst.transform.parent = hit.collider.transform.parent;
 							}
-							if (y.collider.gameObject.name == "pink")
+							if (hit.collider.gameObject.name == "pink")
 							{
-								tmp1 = (GameObject)Instantiate(pink, y.collider.gameObject.transform.position, Quaternion.identity);
-								tmp1.transform.parent = y.collider.transform.parent;
+								burst = (GameObject)Instantiate(pink, hit.collider.gameObject.transform.position, Quaternion.identity);
+								burst.transform.parent = hit.collider.transform.parent;
 							}
-							if (y.collider.gameObject.name == "purple")
+							if (hit.collider.gameObject.name == "purple")
 							{
-								tmp1 = (GameObject)Instantiate(purple, y.collider.gameObject.transform.position, Quaternion.identity);
-								tmp1.transform.parent = y.collider.transform.parent;
+								burst = (GameObject)Instantiate(purple, hit.collider.gameObject.transform.position, Quaternion.identity);
+								burst.transform.parent = hit.collider.transform.parent;
 							}
-							if (y.collider.gameObject.name == "red")
+							if (hit.collider.gameObject.name == "red")
 							{
-								tmp1 = (GameObject)Instantiate(red, y.collider.gameObject.transform.position, Quaternion.identity);
+								burst = (GameObject)Instantiate(red, hit.collider.gameObject.transform.position, Quaternion.identity);
 							}
-							if (y.collider.gameObject.name == "yellow")
+							if (hit.collider.gameObject.name == "yellow")
 							{
-								tmp1 = (GameObject)Instantiate(yellow, y.collider.gameObject.transform.position, Quaternion.identity);
+								burst = (GameObject)Instantiate(yellow, hit.collider.gameObject.transform.position, Quaternion.identity);
 							}
-							Destroy(y.collider.gameObject);
+							Destroy(hit.collider.gameObject);
 							// Destroy is deferred to the end of the frame, so the renderer can
 							// still be read here. Only balloons using these two shaders count a
 							// shot on the Gun.
-							if (y.collider.renderer.material.shader == Shader.Find("Mobile/Particles/Additive") || y.collider.renderer.material.shader == Shader.Find("Mobile/Diffuse"))
+							if (hit.collider.renderer.material.shader == Shader.Find("Mobile/Particles/Additive") || hit.collider.renderer.material.shader == Shader.Find("Mobile/Diffuse"))
 							{
-								Gun LevelLoader;
-								LevelLoader = (Gun)a.GetComponent(typeof(Gun));
-								LevelLoader.shot = LevelLoader.shot + 1;
+								Gun gunscript;
+								gunscript = (Gun)gunobj.GetComponent(typeof(Gun));
+								gunscript.shot = gunscript.shot + 1;
 							}
 						}
 					}

@@ -34,8 +34,8 @@ public class LevelButton5 : UnityEngine.MonoBehaviour
                 // finger down does not retrigger.
                 if (touch.phase == UnityEngine.TouchPhase.Began && this.guiTexture.HitTest(touch.position))
                 {
-                    UnityEngine.GameObject myLoader = UnityEngine.GameObject.FindGameObjectWithTag("go");
-                    myLoader.guiTexture.enabled = true;
+                    UnityEngine.GameObject PanelGo = UnityEngine.GameObject.FindGameObjectWithTag("go");
+                    PanelGo.guiTexture.enabled = true;
                     int i = 0;
                     while (i < this.shine.Length)
                     {
@@ -64,8 +64,8 @@ public class LevelButton5 : UnityEngine.MonoBehaviour
     {
         this.animation.Play();
         this.guiTexture.color = UnityEngine.Color.white;
-        UnityEngine.GameObject myLoader = UnityEngine.GameObject.Find("Go");
-        LevelLoader loader = (LevelLoader)myLoader.GetComponent(typeof(LevelLoader));
+        UnityEngine.GameObject Go = UnityEngine.GameObject.Find("Go");
+        LevelLoader loader = (LevelLoader)Go.GetComponent(typeof(LevelLoader));
         // The loader looks "Go" up by name, while the overlay above was found by the tag "go".
         loader.levelname = "level 5";
     }

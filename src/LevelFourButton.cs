@@ -50,8 +50,8 @@ public class LevelFourButton : MonoBehaviour
         animation.Play();
         guiTexture.color = Color.white;
         GameObject Go = GameObject.Find("Go");
-        LevelLoader newname = (LevelLoader)Go.GetComponent(typeof(LevelLoader));
-        newname.levelname = "level 4";
+        LevelLoader loader = (LevelLoader)Go.GetComponent(typeof(LevelLoader));
+        loader.levelname = "level 4";
     }
 
 }

@@ -44,9 +44,9 @@ public class LevelOneButton : MonoBehaviour
                 }
                 guiTexture.color = Color.white;
                 GameObject Go = GameObject.Find("Go");
-                LevelLoader newname = (LevelLoader)Go.GetComponent(typeof(LevelLoader));
+                LevelLoader loader = (LevelLoader)Go.GetComponent(typeof(LevelLoader));
                 // Sets which scene the Go button's LevelLoader will load.
-                newname.levelname = "level 1";               
+                loader.levelname = "level 1";               
                 
             }
 

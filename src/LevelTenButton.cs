@@ -51,8 +51,8 @@ public class LevelTenButton : MonoBehaviour
         animation.Play();
         guiTexture.color = Color.white;
         GameObject Go = GameObject.Find("Go");
-        LevelLoader newname = (LevelLoader)Go.GetComponent(typeof(LevelLoader));
-        newname.levelname = "level 10";
+        LevelLoader loader = (LevelLoader)Go.GetComponent(typeof(LevelLoader));
+        loader.levelname = "level 10";
     }
 
 }

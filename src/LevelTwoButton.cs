@@ -49,8 +49,8 @@ public class LevelTwoButton : MonoBehaviour
     public void press()
     {
         GameObject Go = GameObject.Find("Go");
-        LevelLoader newname = (LevelLoader)Go.GetComponent(typeof(LevelLoader));
-        newname.levelname = "level 2";
+        LevelLoader loader = (LevelLoader)Go.GetComponent(typeof(LevelLoader));
+        loader.levelname = "level 2";
         animation.Play();
         guiTexture.color = Color.white;
     }

@@ -42,8 +42,8 @@ public class Scopejs : MonoBehaviour
                     else
                         start = false;
                     timer = 5;
-                    Gun zoom = (Gun)Guns.gameObject.GetComponent(typeof(Gun));
-                    zoom.Zoom();
+                    Gun gun = (Gun)Guns.gameObject.GetComponent(typeof(Gun));
+                    gun.Zoom();
                     if (used % 2 == 0)
                         scope--;
                 }

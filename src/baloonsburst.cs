@@ -15,8 +15,8 @@ public class baloonsburst : MonoBehaviour
 	void Update ()
     {
         GameObject Guns = GameObject.Find("M24_Gun");
-        Gun shotguns = (Gun)Guns.GetComponent(typeof(Gun));
+        Gun gun = (Gun)Guns.GetComponent(typeof(Gun));
         // Searches for the gun every frame to show the number of balloons hit.
-        guiText.text = shotguns.shot + "";
+        guiText.text = gun.shot + "";
 	}
 }

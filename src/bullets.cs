@@ -17,8 +17,8 @@ public class bullets : MonoBehaviour
 	void Update ()
     {
 		GameObject Guns = GameObject.Find("M24_Gun");
-        Gun ammos = (Gun)Guns.GetComponent(typeof(Gun));
+        Gun gun = (Gun)Guns.GetComponent(typeof(Gun));
         // Shows how much ammo is left in the gun.
-        instruction.text = ammos.ammoin + "";
+        instruction.text = gun.ammoin + "";
 	}
 }

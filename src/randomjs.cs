@@ -14,13 +14,13 @@ public class randomjs : MonoBehaviour
 
 	private int mytime;
 
-	private int ch;
+	private int chosen;
 
 	private int used;
 
-	private Shader shader1;
+	private Shader additive;
 
-	private Shader shader2;
+	private Shader diffuse;
 
 	private int length;
 
@@ -34,8 +34,8 @@ public class randomjs : MonoBehaviour
 		// The balloon list is taken once at start, so balloons spawned later are never chosen to
 		// glow.
 		baloons = GameObject.FindGameObjectsWithTag("baloon");
-		shader1 = Shader.Find("Mobile/Particles/Additive");
-		shader2 = Shader.Find("Mobile/Diffuse");
+		additive = Shader.Find("Mobile/Particles/Additive");
+		diffuse = Shader.Find("Mobile/Diffuse");
 		length = baloons.Length;
 	}
 
@@ -46,19 +46,19 @@ public class randomjs : MonoBehaviour
 		if (gtime > 0 && used == 0)
 		{
 			used = 1;
-			// A random balloon is chosen to glow; the maximum is excluded, so ch is a valid index.
-			ch = UnityEngine.Random.Range(0, length);
+			// A random balloon is chosen to glow; the maximum is excluded, so chosen is a valid index.
+			chosen = UnityEngine.Random.Range(0, length);
 		}
-		if (baloons[ch] != null)
+		if (baloons[chosen] != null)
 		{
 			mytimer -= Time.deltaTime;
 			mytime = (int)mytimer;
 			// Switching shader each whole second makes the chosen balloon blink between additive
 			// and diffuse.
 			if (mytime % 2 == 0)
-				baloons[ch].renderer.material.shader = shader1;
+				baloons[chosen].renderer.material.shader = additive;
 			else
-				baloons[ch].renderer.material.shader = shader2;
+				baloons[chosen].renderer.material.shader = diffuse;
 		}
 		else
 		{
@@ -70,8 +70,8 @@ public class randomjs : MonoBehaviour
 		if (gtime < 0 && used == 1)
 		{
 			used = 0;
-			if (baloons[ch] != null)
-				baloons[ch].renderer.material.shader = Shader.Find("Mobile/Bumped Diffuse");
+			if (baloons[chosen] != null)
+				baloons[chosen].renderer.material.shader = Shader.Find("Mobile/Bumped Diffuse");
 			glowtime = 10f;
 		}
 	}

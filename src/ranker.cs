@@ -22,10 +22,10 @@ public class ranker : MonoBehaviour
             GameObject bal1 = GameObject.Find("bal1");
             GameObject bal2 = GameObject.Find("bal2");
             GameObject bal3 = GameObject.Find("bal3");
-            GameObject timers = GameObject.Find("M24_Gun");
+            GameObject gunobj = GameObject.Find("M24_Gun");
             // The balloon rank depends on the time read from the gun: 50 or more shows three
             // balloons, 20 or more shows two, less than 20 shows one.
-            float totaltime = timers.GetComponent<Gun>().mytime;
+            float totaltime = gunobj.GetComponent<Gun>().mytime;
 
             if (totaltime >= 50f)
             {

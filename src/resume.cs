@@ -34,11 +34,11 @@ public class resume : MonoBehaviour
 				uiobj.active = true;
 				bullet.active = true;
 				image.active = true;
-				GameObject gameObject = GameObject.Find("pause");
-				pause component = (pause)gameObject.GetComponent(typeof(pause));
+				GameObject pauseobj = GameObject.Find("pause");
+				pause pausescript = (pause)pauseobj.GetComponent(typeof(pause));
 				// The sound is played through the component on the object named pause; that object
 				// must exist in the scene.
-				component.audio.Play();
+				pausescript.audio.Play();
 				pausescreen.transform.active = false;
 			}
 		}

@@ -15,11 +15,11 @@ public class screen : MonoBehaviour
 
 	public GameObject helpok;
 
-	private float i;
+	private float barscale;
 
 	public screen()
     {
-        i = 0.0003f;
+        barscale = 0.0003f;
     }
 
 	public virtual void Start()
@@ -44,8 +44,8 @@ public class screen : MonoBehaviour
 		// then the help and canvas are shown.
 		if (!(loadbar.transform.localScale.x >= 0.65f))
 		{
-			loadbar.transform.localScale = new Vector3(i, loadbar.transform.localScale.y, loadbar.transform.localScale.z);
-			i += 0.003f;
+			loadbar.transform.localScale = new Vector3(barscale, loadbar.transform.localScale.y, loadbar.transform.localScale.z);
+			barscale += 0.003f;
 			yield return null;
 		}
 		else

@@ -16,8 +16,8 @@ public class shooted : MonoBehaviour
 
 	public virtual void Update()
 	{
-		GameObject gameObject = GameObject.Find("M24_Gun");
-		Gun gun = (Gun)gameObject.GetComponent(typeof(Gun));
+		GameObject gunobj = GameObject.Find("M24_Gun");
+		Gun gun = (Gun)gunobj.GetComponent(typeof(Gun));
 		shots = gun.shot;
 		// Adding an empty string turns the shot count into the label text.
 		instruction.text = gun.shot + "";

@@ -10,8 +10,8 @@ public class timer : MonoBehaviour
 
 	public virtual void Update()
 	{
-		GameObject gameObject = GameObject.Find("M24_Gun");
-		Gun gun = (Gun)gameObject.GetComponent(typeof(Gun));
+		GameObject gunobj = GameObject.Find("M24_Gun");
+		Gun gun = (Gun)gunobj.GetComponent(typeof(Gun));
 		// The label shows the gun's remaining time with "sec" after it, for example "45sec".
 		guiText.text = gun.time + "sec";
 	}

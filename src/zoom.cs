@@ -10,8 +10,8 @@ public class zoom : MonoBehaviour
 
 	public virtual void Update()
 	{
-		GameObject gameObject = GameObject.Find("Scope");
-		Scopejs scopejs = (Scopejs)gameObject.GetComponent(typeof(Scopejs));
+		GameObject scopeobj = GameObject.Find("Scope");
+		Scopejs scopejs = (Scopejs)scopeobj.GetComponent(typeof(Scopejs));
 		guiText.text = "" + scopejs.scope;
 		// The scope count is saved every frame, so totalzoom can read it in another scene.
 		PlayerPrefs.SetInt("zoom", scopejs.scope);
